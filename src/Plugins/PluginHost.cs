@@ -1,6 +1,5 @@
 using HaruPlugin;
 using System.Windows.Forms;
-using talranex.Dialogs;
 using talranex.Libs;
 
 namespace talranex.Plugins
