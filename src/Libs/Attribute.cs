@@ -46,16 +46,13 @@ namespace talranex.Libs
             parser.Close();
         }
 
-        /// <summary>
-        /// Returns the Name column, the same values as GetAttributeNames, not the id column.
-        /// </summary>
         public string[] GetAttributeIDs()
         {
             Load();
             var addList = new List<string>();
             foreach (var item in list)
             {
-                addList.Add(item.Name);
+                addList.Add(item.id);
             }
             return addList.ToArray();
         }
