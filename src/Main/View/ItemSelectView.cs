@@ -67,9 +67,7 @@ namespace talranex.Main.View
         {
             if(listView1.SelectedItems.Count > 0 && listView1.SelectedItems[0] != null)
             {
-                // ListViewItem.ToString() returns "ListViewItem: {text}", not the bare item text,
-                // so itemname carries that wrapper.
-                itemname = listView1.SelectedItems[0].ToString();
+                itemname = listView1.SelectedItems[0].Text;
                 this.DialogResult = DialogResult.OK;
                 Close();
             }
