@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Net;
+using System.Configuration;
 
 using SilverNBTLibrary;
 using SilverNBTLibrary.Serialization;
@@ -175,7 +176,7 @@ namespace talranex.Libs
         //プレイヤー名からプレイヤーのUUIDを返します
         public string GetUUID(string Name)
         {
-            var url = "https://api.mojang.com/profiles/minecraft";//プレイヤー名でのPOST先
+            var url = ConfigurationManager.AppSettings["ProfilesUrl"];//プレイヤー名でのPOST先（App.config）
             // The service takes a JSON array of names; a second fixed name is sent along with the
             // player's.
             var jsonString = "[\"" + Name + "\",\"HaruEditor\"]";//POSTするもの
