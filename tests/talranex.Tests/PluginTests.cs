@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using HaruPlugin;
 using talranex.Plugins;
 using Xunit;
 
@@ -15,7 +17,18 @@ namespace talranex.Tests
             tabs.TabPages.Add(new TabPage("Give"));
             var host = new PluginHost { form = new Form(), tabcontrol = tabs };
 
-            var plugins = host.GetPlugin();
+            // .NET のアセンブリではない DLL は飛ばされる
+            string junk = Path.Combine(Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "plugins", "junk.dll");
+            File.WriteAllText(junk, "not an assembly");
+            IPlugin[] plugins;
+            try
+            {
+                plugins = host.GetPlugin();
+            }
+            finally
+            {
+                File.Delete(junk);
+            }
             Assert.Single(plugins);
             Assert.Same(host, plugins[0].Host);
             plugins[0].Run();
