@@ -65,7 +65,7 @@ namespace SilverNBTLibrary
         // 小数点のない数値には .0 を付ける
         static string Decimal(string number)
         {
-            return number.IndexOfAny(new[] { '.', 'E', 'N', 'I' }) == -1 ? number + ".0" : number;
+            return number.IndexOfAny(new[] { '.', 'E' }) == -1 ? number + ".0" : number;
         }
 
         static string Key(string name, JsonOptions options)
