@@ -20,6 +20,7 @@ namespace talranex.Tests
         public void SetblockCommandFromTypedValues()
         {
             var control = new SetblockControl();
+            control.CreateControl();
             UI.Get<TextBox>(control, "textBox2").Text = "stone";
             control.SetBlockXNumeric.Value = 1;
             control.SetBlockYNumeric.Value = 2;
@@ -34,11 +35,21 @@ namespace talranex.Tests
 
             UI.Get<TextBox>(control, "textBox2").Text = "command_block";
             Assert.True(control.CharSettingGroupBox.Enabled);
-            var tag = new NBTTagCompound();
-            tag.Add(new NBTTagString("Command", "say hi"));
-            control.SetBlockSetting.Tag = tag;
+            // 設定ダイアログはこのスレッドでモーダルに開き、閉じたときには結果が入っている
+            UI.AnswerDialog<CommandBlock>(dialog =>
+            {
+                dialog.textBox1.Text = "say hi";
+                UI.Click(dialog, "Button1_Click");
+            }, () => UI.Click(control, "Button49_Click"));
+            Assert.Equal("{Command:\"say hi\"}", control.SetBlockSetting.Text);
             UI.Click(control, "Button5_Click");
             Assert.Equal("/setblock ~1 ~2 3 minecraft:command_block 1 keep {Command:\"say hi\"}", UI.Get<TextBox>(control, "textBox1").Text);
+
+            // 別のブロックに変えると前の設定は付かない
+            UI.Get<TextBox>(control, "textBox2").Text = "stone";
+            UI.Click(control, "Button5_Click");
+            Assert.Equal("/setblock ~1 ~2 3 minecraft:stone 1 keep", UI.Get<TextBox>(control, "textBox1").Text);
+            Assert.Equal("", control.SetBlockSetting.Text);
         }
 
         // ジョブ3: 各ダイアログのタグ

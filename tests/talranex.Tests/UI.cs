@@ -26,6 +26,28 @@ namespace talranex.Tests
             owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, null });
         }
 
+        // action の間に開いたダイアログ T に answer で答える
+        public static void AnswerDialog<T>(Action<T> answer, Action action) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToList())
+                {
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         // action の間に出たメッセージボックスを閉じ、そのタイトルを返す
         public static List<string> CloseMessageBoxes(Action action)
         {

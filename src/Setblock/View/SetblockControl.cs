@@ -106,6 +106,9 @@ namespace talranex.Setblock.View
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
             CharSettingGroupBox.Enabled = false;
+            // 前のブロックの設定は消す
+            SetBlockSetting.Text = "";
+            SetBlockSetting.Tag = null;
             // The group box is disabled on every edit and re-enabled only when the resolved id has
             // a settings dialog, so typing a different block hides the settings button again.
             if (new BlockDictionary().GetSetting(new ItemId().GetIDName(textBox2.Text)))
@@ -113,12 +116,11 @@ namespace talranex.Setblock.View
                 CharSettingGroupBox.Enabled = true;
             }
         }
-        private async void Button49_Click(object sender, EventArgs e)
+        private void Button49_Click(object sender, EventArgs e)
         {
             string id = new ItemId().GetIDName(textBox2.Text);
-            // The dialog runs on a pool thread, so any update to controls from it has to go back
-            // through Invoke.
-            await Task.Run(()=> { ShowSetblockSettingDialog(id); });            
+            // ダイアログはUIスレッドでモーダルに表示する
+            ShowSetblockSettingDialog(id);
         }
         /// <summary>
         /// 特殊ブロック設定ダイアログを指定されたIDによって表示する
