@@ -74,6 +74,22 @@ namespace talranex.Tests
             Assert.Equal("", UI.Get<RichTextBox>(villager, "richTextBox2").Text);
             Assert.Equal("/give @p minecraft:iron_sword 1 0", UI.Get<RichTextBox>(villager, "richTextBox3").Text);
             Assert.False(villager.CheckBox1.Checked);
+
+            // 読み込んだSummonの交易にusesやrewardExpがなくても読込できる
+            UI.AnswerDialog<CommandInput>(dialog =>
+            {
+                dialog.textBox1.Text = "/summon minecraft:villager ~ ~ ~ {Offers:{Recipes:[{buy:{id:\"minecraft:emerald\",Count:1b,Damage:0s},sell:{id:\"minecraft:bread\",Count:2b,Damage:0s}}]}}";
+                UI.Click(dialog, "Button1_Click");
+            }, () => UI.Click(villager, "button4_Click"));
+            grid.ClearSelection();
+            grid.Rows[2].Selected = true;
+            UI.Click(villager, "button6_Click");
+            Assert.Equal("/give @p minecraft:bread 2 0", UI.Get<RichTextBox>(villager, "richTextBox3").Text);
+            Assert.Equal(0, villager.RealSellCount.Value);
+            Assert.Equal(7, villager.SellMaxCount.Value);
+            Assert.True(villager.CheckBox1.Checked);
+            UI.Click(villager, "Button8_Click");
+
             UI.Click(villager, "Button1_Click");
             Assert.Equal("{Offers:{Recipes:[{buy:{id:\"minecraft:emerald\",Count:5b,Damage:0s},sell:{id:\"minecraft:iron_axe\",Count:1b,Damage:0s},buyB:{id:\"minecraft:coal\",Count:2b,Damage:0s},uses:0,maxUses:2147483647,rewardExp:1b},{buy:{id:\"minecraft:emerald\",Count:3b,Damage:0s},sell:{id:\"minecraft:iron_sword\",Count:1b,Damage:0s},uses:0,maxUses:2147483647,rewardExp:0b}]},CareerLevel:2000000,Profession:3,Career:2}",
                 NBTFile.ToJson(villager.tag, new JsonOptions { Quotation = "\"" }));

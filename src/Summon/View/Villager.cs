@@ -128,6 +128,7 @@ namespace talranex.Summon.View
                     MessageBox.Show("村人のSummonコマンドではありません。");
                 }
             }
+            commandInput.Dispose();
         }
 
         private void SetRecipe(NBTTagCompound recipe)
@@ -181,10 +182,11 @@ namespace talranex.Summon.View
 				NBTTagCompound nBTTagCompound4 = (NBTTagCompound)nBTTagCompound.GetTag("sell");
 				nBTTagCompound4.Name = "";
 				this.richTextBox3.Text = this.tonbt.GetGive(nBTTagCompound4);
-				this.RealSellCount.Value = (decimal)nBTTagCompound.GetTagInt("uses").Value;
-				this.SellMaxCount.Value = (decimal)nBTTagCompound.GetTagInt("maxUses").Value;
+				// ないキーはゲームの既定値（uses 0, maxUses 7, rewardExp 1）
+				this.RealSellCount.Value = (decimal)(nBTTagCompound.GetTagInt("uses")?.Value ?? 0);
+				this.SellMaxCount.Value = (decimal)(nBTTagCompound.GetTagInt("maxUses")?.Value ?? 7);
 				// Any non-zero rewardExp byte ticks the box.
-				this.CheckBox1.Checked = Convert.ToBoolean(nBTTagCompound.GetTagByte("rewardExp").Value);
+				this.CheckBox1.Checked = Convert.ToBoolean(nBTTagCompound.GetTagByte("rewardExp")?.Value ?? 1);
 			}
         }
 
