@@ -42,6 +42,7 @@ namespace talranex.View
             Rectangle r = new Rectangle();
             r = e.Bounds;
             string itemstr = "";
+            SolidBrush brush = new SolidBrush(e.ForeColor);
             try
             {
                 // e.Index can be -1 when nothing is selected. That throws here, and the catch
@@ -60,15 +61,16 @@ namespace talranex.View
                     // If no key matched, sanyo is still -1. The draw or the Images[sanyo] lookup
                     // then throws, and the catch draws the text alone.
                     listaimg1.Draw(e.Graphics, r.Left, r.Top, sanyo);
-                    e.Graphics.DrawString(itemstr, e.Font, new SolidBrush(e.ForeColor), r.Left + listaimg1.Images[sanyo].Width, r.Top);
+                    e.Graphics.DrawString(itemstr, e.Font, brush, r.Left + listaimg1.Images[sanyo].Width, r.Top);
                 }
                 else{
-                    e.Graphics.DrawString(itemstr, e.Font, new SolidBrush(e.ForeColor), r.Left, r.Top);
+                    e.Graphics.DrawString(itemstr, e.Font, brush, r.Left, r.Top);
                 }
             }catch(Exception)
             {
-                e.Graphics.DrawString(itemstr, e.Font, new SolidBrush(e.ForeColor), r.Left, r.Top);
+                e.Graphics.DrawString(itemstr, e.Font, brush, r.Left, r.Top);
             }
+            brush.Dispose();
             base.OnDrawItem(e);
         }
         protected override void Dispose(bool disposing)
