@@ -201,6 +201,7 @@ namespace talranex.Libs
             }
             catch (Exception)
             {
+                webClient.Dispose();
                 return null;
             }
         }
