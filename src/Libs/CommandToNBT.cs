@@ -131,16 +131,16 @@ namespace talranex.Libs
             var SummonCommand = new StringBuilder();
             if (SummonNBT.ContainsKey("id"))
             {
-                var copySummonComound = (NBTTagCompound)SummonNBT.Clone();//引数のNBTTagCompoundをコピーして、加工する用                
+                var copySummonCompound = (NBTTagCompound)SummonNBT.Clone();//引数のNBTTagCompoundをコピーして、加工する用                
                 SummonCommand.Append("/summon ");
                 // The position is always written as ~ ~ ~; any coordinates held in the tag are not
                 // used.
                 SummonCommand.Append(SummonNBT.GetTagString("id").Value + " ~ ~ ~");
-                copySummonComound.Remove("id");
+                copySummonCompound.Remove("id");
                 // JSON is appended only when something besides id remains.
-                if (copySummonComound.Count > 0)
+                if (copySummonCompound.Count > 0)
                 {
-                    SummonCommand.Append(" " + NBTFile.ToJson(copySummonComound, new JsonOptions() { Quotation = "\"" }));
+                    SummonCommand.Append(" " + NBTFile.ToJson(copySummonCompound, new JsonOptions() { Quotation = "\"" }));
                 }
             }
             return SummonCommand.ToString();

@@ -42,7 +42,7 @@ namespace talranex.RidingEditor.View
             // Empty input is ignored without any message.
             if (textBox1.Text != "")
             {
-                bool sucess = false;
+                bool success = false;
                 var tonbt = new CommandToNBT();
                 // Line breaks are removed so a command pasted over several lines is parsed as one.
                 NBTTagCompound fnbt = tonbt.GetSummonNBT(textBox1.Text.Replace(System.Environment.NewLine, ""));
@@ -52,7 +52,7 @@ namespace talranex.RidingEditor.View
                     fnbt.Add((NBTTagList)textBox1.Tag);
                     SummonList.Nodes.Add(tonbt.TagCompoundToNode(fnbt));
                     textBox1.Text = "";
-                    sucess = true;
+                    success = true;
                 }
                 else
                 {
@@ -76,14 +76,14 @@ namespace talranex.RidingEditor.View
                                 nbtcomp.Name = "";
                                 SummonList.Nodes.Add(tonbt.TagCompoundToNode(nbtcomp));
                                 textBox1.Text = "";
-                                sucess = true;
+                                success = true;
                             }
                             break;
                         }
                     }
                 }
                 // Also reached when SpawnPotentials exists but has no entries.
-                if (!sucess)
+                if (!success)
                 {
                     MessageBox.Show("コマンドを正常に読み込めませんでした", "読み込み失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -18,6 +18,6 @@ namespace talranex.Setblock.Libs
         /// <summary>
         /// 花鉢設定フォーム
         /// </summary>
-        public Flower_Pot                    flowr_pot = new Flower_Pot();
+        public Flower_Pot                   flower_pot = new Flower_Pot();
     }
 }

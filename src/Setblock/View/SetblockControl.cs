@@ -147,9 +147,9 @@ namespace talranex.Setblock.View
                     break;
                 case "minecraft:flower_pot":
 
-                    if (sf.flowr_pot.ShowDialog() == DialogResult.OK)
+                    if (sf.flower_pot.ShowDialog() == DialogResult.OK)
                     {
-                        settingtag = sf.flowr_pot.tag;
+                        settingtag = sf.flower_pot.tag;
                     }
                         
                     break;
