@@ -23,7 +23,7 @@ namespace talranex.Libs
                 // escaped, so the escapes added here are not doubled again.
                 text.Replace("\t", string.Empty).Replace(Environment.NewLine, string.Empty).Replace(@"\", @"\\").Replace("\"", "\\\"");
                 //コマンドブロックを設置するコマンドで囲む
-                text.Insert(0, "/setblock ~ ~ ~ minecraft:command_block 0 replace {xxxCommand:\"".Replace("xxx", "TrackOutput:false,"))
+                text.Insert(0, "/setblock ~ ~ ~ minecraft:command_block 0 replace {TrackOutput:false,Command:\"")
                     .Append("\"}").Replace(@"\", @"\\").Replace("\"", "\\\"").Replace("§", @"\u00a7").Replace(@"\", @"\\").Replace("\"", "\\\"");
                 // The sign's first line runs the escaped setblock through a click event; the three
                 // other lines are given empty JSON text.
@@ -190,7 +190,7 @@ namespace talranex.Libs
                 var responseBody = webClient.UploadString(url, jsonString);
                 webClient.Dispose();
                 //返却した文字列に名前がちゃんと含まれているかを確認して、UUID切り出して返却する.
-                if (responseBody.IndexOf(@Name) != -1)
+                if (responseBody.IndexOf(Name) != -1)
                 {
                     // Field 3 when split on quotes is the first id value; dashes at 8, 13, 18 and
                     // 23 turn 32 hex digits into the 8-4-4-4-12 form. Each insert shifts later
