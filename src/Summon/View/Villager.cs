@@ -56,39 +56,39 @@ namespace talranex.Summon.View
 		{
 			if (this.richTextBox1.Text != "" && this.richTextBox3.Text != "")
 			{
-				NBTTagCompound nBTTagCompound = new NBTTagCompound();
-				NBTTagCompound giveNBT = this.tonbt.GetGiveNBT(this.richTextBox1.Text);
-				NBTTagCompound nBTTagCompound2 = new NBTTagCompound();
+				NBTTagCompound recipe = new NBTTagCompound();
+				NBTTagCompound buyItem = this.tonbt.GetGiveNBT(this.richTextBox1.Text);
+				NBTTagCompound buyBItem = new NBTTagCompound();
                 if (this.richTextBox2.Text != "")
                 {
-                    nBTTagCompound2 = this.tonbt.GetGiveNBT(this.richTextBox2.Text);
+                    buyBItem = this.tonbt.GetGiveNBT(this.richTextBox2.Text);
                 }
-				NBTTagCompound giveNBT2 = this.tonbt.GetGiveNBT(this.richTextBox3.Text);
+				NBTTagCompound sellItem = this.tonbt.GetGiveNBT(this.richTextBox3.Text);
 				// Both the price and the goods command must parse to a non-empty compound; the
 				// second price is optional and added only when it parsed to something.
-				if (giveNBT.Count > 0 && giveNBT2.Count > 0)
+				if (buyItem.Count > 0 && sellItem.Count > 0)
 				{
-					giveNBT.Name = "buy";
-					giveNBT2.Name = "sell";
-					nBTTagCompound.Add(giveNBT);
-					nBTTagCompound.Add(giveNBT2);
-					if (nBTTagCompound2.Count > 0)
+					buyItem.Name = "buy";
+					sellItem.Name = "sell";
+					recipe.Add(buyItem);
+					recipe.Add(sellItem);
+					if (buyBItem.Count > 0)
 					{
-						nBTTagCompound2.Name = "buyB";
-						nBTTagCompound.Add(nBTTagCompound2);
+						buyBItem.Name = "buyB";
+						recipe.Add(buyBItem);
 					}
 					// The control ranges stay within int, so these casts cannot overflow.
-					nBTTagCompound.Add(new NBTTagInt("uses", (int)this.RealSellCount.Value));
-					nBTTagCompound.Add(new NBTTagInt("maxUses", (int)this.SellMaxCount.Value));
+					recipe.Add(new NBTTagInt("uses", (int)this.RealSellCount.Value));
+					recipe.Add(new NBTTagInt("maxUses", (int)this.SellMaxCount.Value));
 					if (this.CheckBox1.Checked)
 					{
-						nBTTagCompound.Add(new NBTTagByte("rewardExp", 1));
+						recipe.Add(new NBTTagByte("rewardExp", 1));
 					}
 					else
 					{
-						nBTTagCompound.Add(new NBTTagByte("rewardExp", 0));
+						recipe.Add(new NBTTagByte("rewardExp", 0));
 					}
-					this.SetRecipe(nBTTagCompound);
+					this.SetRecipe(recipe);
 				}
 				else
 				{
@@ -114,12 +114,12 @@ namespace talranex.Summon.View
             CommandInput commandInput = new CommandInput();
             if (commandInput.ShowDialog() == DialogResult.OK)
             {
-                NBTTagCompound nBTTagCompound = new CommandToNBT().GetSummonNBT(commandInput.command);
-                if (nBTTagCompound.ContainsKey("Offers"))
+                NBTTagCompound summon = new CommandToNBT().GetSummonNBT(commandInput.command);
+                if (summon.ContainsKey("Offers"))
                 {
                     // Each Recipes entry is shown and kept as is, so an imported recipe may lack
                     // keys that button6_Click later reads.
-                    foreach (NBTTagCompound recipe in (NBTTagList)((NBTTagCompound)nBTTagCompound.GetTag("Offers")).GetTag("Recipes"))
+                    foreach (NBTTagCompound recipe in (NBTTagList)((NBTTagCompound)summon.GetTag("Offers")).GetTag("Recipes"))
                     {
                         this.SetRecipe(recipe);
                     }
@@ -165,28 +165,28 @@ namespace talranex.Summon.View
             {
 				// Work on a clone so that blanking the child names below does not strip "buy",
 				// "buyB" and "sell" from the recipe still stored in the row.
-				NBTTagCompound nBTTagCompound = (NBTTagCompound)((NBTTagCompound)this.dataGridView1.SelectedRows[0].Tag).Clone();
-				NBTTagCompound nBTTagCompound2 = (NBTTagCompound)nBTTagCompound.GetTag("buy");
-				nBTTagCompound2.Name = "";
-				this.richTextBox1.Text = this.tonbt.GetGive(nBTTagCompound2);
-				if (nBTTagCompound.ContainsKey("buyB"))
+				NBTTagCompound recipe = (NBTTagCompound)((NBTTagCompound)this.dataGridView1.SelectedRows[0].Tag).Clone();
+				NBTTagCompound buyItem = (NBTTagCompound)recipe.GetTag("buy");
+				buyItem.Name = "";
+				this.richTextBox1.Text = this.tonbt.GetGive(buyItem);
+				if (recipe.ContainsKey("buyB"))
 				{
-					NBTTagCompound nBTTagCompound3 = (NBTTagCompound)nBTTagCompound.GetTag("buyB");
-					nBTTagCompound3.Name = "";
-					this.richTextBox2.Text = this.tonbt.GetGive(nBTTagCompound3);
+					NBTTagCompound buyBItem = (NBTTagCompound)recipe.GetTag("buyB");
+					buyBItem.Name = "";
+					this.richTextBox2.Text = this.tonbt.GetGive(buyBItem);
 				}
 				else
 				{
 					this.richTextBox2.Text = "";
 				}
-				NBTTagCompound nBTTagCompound4 = (NBTTagCompound)nBTTagCompound.GetTag("sell");
-				nBTTagCompound4.Name = "";
-				this.richTextBox3.Text = this.tonbt.GetGive(nBTTagCompound4);
+				NBTTagCompound sellItem = (NBTTagCompound)recipe.GetTag("sell");
+				sellItem.Name = "";
+				this.richTextBox3.Text = this.tonbt.GetGive(sellItem);
 				// ないキーはゲームの既定値（uses 0, maxUses 7, rewardExp 1）
-				this.RealSellCount.Value = (decimal)(nBTTagCompound.GetTagInt("uses")?.Value ?? 0);
-				this.SellMaxCount.Value = (decimal)(nBTTagCompound.GetTagInt("maxUses")?.Value ?? 7);
+				this.RealSellCount.Value = recipe.GetTagInt("uses")?.Value ?? 0;
+				this.SellMaxCount.Value = recipe.GetTagInt("maxUses")?.Value ?? 7;
 				// Any non-zero rewardExp byte ticks the box.
-				this.CheckBox1.Checked = Convert.ToBoolean(nBTTagCompound.GetTagByte("rewardExp")?.Value ?? 1);
+				this.CheckBox1.Checked = Convert.ToBoolean(recipe.GetTagByte("rewardExp")?.Value ?? 1);
 			}
         }
 
@@ -200,18 +200,18 @@ namespace talranex.Summon.View
 			// Clear first so that closing with OK more than once never appends a second Offers or
 			// duplicate ints.
 			this.tag.Clear();
-			NBTTagList nBTTagList = new NBTTagList("Recipes");
+			NBTTagList recipes = new NBTTagList("Recipes");
 			foreach (DataGridViewRow dataGridViewRow in this.dataGridView1.Rows)
 			{
                 NBTTagCompound recipe = (NBTTagCompound)dataGridViewRow.Tag;
-				nBTTagList.Add(recipe);
+				recipes.Add(recipe);
 			}
 			// With no rows, Offers is left out entirely rather than written as an empty list.
-			if (nBTTagList.Count > 0)
+			if (recipes.Count > 0)
 			{
-				NBTTagCompound nBTTagCompound = new NBTTagCompound("Offers");
-				nBTTagCompound.Add(nBTTagList);
-				this.tag.Add(nBTTagCompound);
+				NBTTagCompound offers = new NBTTagCompound("Offers");
+				offers.Add(recipes);
+				this.tag.Add(offers);
 			}
 			this.tag.Add(new NBTTagInt("CareerLevel", 2000000));
             // Profession is written as the 0-based combo index, matching the order of the five
@@ -288,11 +288,11 @@ namespace talranex.Summon.View
 				// The first row cannot move up.
 				if (index != 0)
 				{
-					DataGridViewRow value = this.dataGridView1.SelectedRows[0];
+					DataGridViewRow row = this.dataGridView1.SelectedRows[0];
 					// The row has to leave the collection before it can be inserted again at its
 					// new position.
 					this.dataGridView1.Rows.RemoveAt(index);
-					this.dataGridView1.Rows.Insert(index - 1, value);
+					this.dataGridView1.Rows.Insert(index - 1, row);
 					// Removing the row drops its selection, so it is selected again to let
 					// repeated clicks keep moving the same trade.
 					this.dataGridView1.Rows[index - 1].Selected = true;
@@ -308,9 +308,9 @@ namespace talranex.Summon.View
 				// The last row cannot move down.
 				if (index != this.dataGridView1.Rows.Count - 1)
 				{
-					DataGridViewRow value = this.dataGridView1.SelectedRows[0];
+					DataGridViewRow row = this.dataGridView1.SelectedRows[0];
 					this.dataGridView1.Rows.RemoveAt(index);
-					this.dataGridView1.Rows.Insert(index + 1, value);
+					this.dataGridView1.Rows.Insert(index + 1, row);
 					this.dataGridView1.Rows[index + 1].Selected = true;
 				}
 			}
