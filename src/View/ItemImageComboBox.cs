@@ -9,7 +9,7 @@ namespace talranex.View
         System.ComponentModel.IContainer components;
         System.Windows.Forms.ImageList imageList1;
         talranex.Libs.ItemId itemid = new Libs.ItemId();
-        ImageList listaimg1
+        ImageList itemImages
         {
             get;
             set;
@@ -23,8 +23,8 @@ namespace talranex.View
             DrawMode = DrawMode.OwnerDrawFixed;
             AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             ItemHeight = 16;
-            // Until Load runs, listaimg1 is null, so every entry is drawn as text only.
-            listaimg1 = imageList1;
+            // Until Load runs, itemImages is null, so every entry is drawn as text only.
+            itemImages = imageList1;
             foreach (string itemname in itemid.GetAllItemName())
             {
                 // This skips any name containing the prefix anywhere, not only at the start.
@@ -39,8 +39,7 @@ namespace talranex.View
         {
             e.DrawBackground();
             e.DrawFocusRectangle();
-            Rectangle r = new Rectangle();
-            r = e.Bounds;
+            Rectangle r = e.Bounds;
             string itemstr = "";
             SolidBrush brush = new SolidBrush(e.ForeColor);
             try
@@ -48,20 +47,20 @@ namespace talranex.View
                 // e.Index can be -1 when nothing is selected. That throws here, and the catch
                 // draws itemstr, which is still empty.
                 itemstr = Items[e.Index].ToString();
-                if (listaimg1.Images.Count != 0)
+                if (itemImages.Images.Count != 0)
                 {
-                    int sanyo = listaimg1.Images.IndexOfKey(itemstr + ".png");
+                    int imageIndex = itemImages.Images.IndexOfKey(itemstr + ".png");
                     // When there is no exact key, only the suffixes _0 to _4 are tried and the
                     // first hit wins. For example, "anvil" finds "anvil_0.png", while "bed"
                     // matches "bed.png" directly.
-                    for (int i = 0; (sanyo == -1) && (i < 5); i++)
+                    for (int i = 0; (imageIndex == -1) && (i < 5); i++)
                     {
-                        sanyo = listaimg1.Images.IndexOfKey(itemstr + "_" + i + ".png");
+                        imageIndex = itemImages.Images.IndexOfKey(itemstr + "_" + i + ".png");
                     }
-                    // If no key matched, sanyo is still -1. The draw or the Images[sanyo] lookup
-                    // then throws, and the catch draws the text alone.
-                    listaimg1.Draw(e.Graphics, r.Left, r.Top, sanyo);
-                    e.Graphics.DrawString(itemstr, e.Font, brush, r.Left + listaimg1.Images[sanyo].Width, r.Top);
+                    // If no key matched, imageIndex is still -1. The draw or the Images[imageIndex]
+                    // lookup then throws, and the catch draws the text alone.
+                    itemImages.Draw(e.Graphics, r.Left, r.Top, imageIndex);
+                    e.Graphics.DrawString(itemstr, e.Font, brush, r.Left + itemImages.Images[imageIndex].Width, r.Top);
                 }
                 else{
                     e.Graphics.DrawString(itemstr, e.Font, brush, r.Left, r.Top);

@@ -30,20 +30,20 @@ namespace talranex.View
             foreach (string fname in imageList1.Images.Keys)
             {
                 string fn = fname.Replace(".png", "");
-                string[] x1 = fn.Split('_');
-                int i1;
-                if (int.TryParse(x1[x1.Length - 1], out i1))
+                string[] parts = fn.Split('_');
+                int dataValue;
+                if (int.TryParse(parts[parts.Length - 1], out dataValue))
                 {
                     //数値だった場合
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                    for (int i = 0; i < x1.Length - 1; i++)
+                    for (int i = 0; i < parts.Length - 1; i++)
                     {
-                        sb.Append(x1[i] + "_");
+                        sb.Append(parts[i] + "_");
                     }
                     // Turns a numeric suffix into a data value, so "wool_14.png" is shown as
                     // "wool:14" while "acacia_door.png" stays "acacia_door". This "name:number"
                     // text is what ItemSelected later splits apart.
-                    fn = sb.ToString().TrimEnd('_') + ":" + i1;
+                    fn = sb.ToString().TrimEnd('_') + ":" + dataValue;
                 }
                 if (find == "")
                 {
@@ -92,11 +92,11 @@ namespace talranex.View
                 }
                 else
                 {
-                    string[] x = txt.Split(':');
-                    this.id = x[0];
+                    string[] parts = txt.Split(':');
+                    this.id = parts[0];
                     // Only ItemLoad puts a ':' into item text, and always before a number it has
                     // already parsed, so this parse does not fail on those items.
-                    MetaData = int.Parse(x[1]);
+                    MetaData = int.Parse(parts[1]);
                 }
                 // Setting this closes the modal dialog. With nothing selected, id and MetaData
                 // keep their previous values.
