@@ -80,8 +80,7 @@ namespace talranex.Setblock.View
             {
                 sb.Append(" " + NBTFile.ToJson(tag,new JsonOptions() { Quotation = "\"" }));
             }
-            string output = sb.ToString();
-            this.textBox1.Text = output;
+            this.textBox1.Text = sb.ToString();
 
         }
         /// <summary>
@@ -160,11 +159,8 @@ namespace talranex.Setblock.View
             {
                 // Text and Tag are set together so the shown JSON always matches the tag that
                 // Generate appends.
-                this.Invoke(new MethodInvoker(()=> 
-                {
-                    SetBlockSetting.Text = NBTFile.ToJson(settingtag, new JsonOptions() { Quotation="\""});
-                    SetBlockSetting.Tag = settingtag;
-                }));
+                SetBlockSetting.Text = NBTFile.ToJson(settingtag, new JsonOptions() { Quotation="\""});
+                SetBlockSetting.Tag = settingtag;
             }
         }
 
