@@ -11,7 +11,7 @@ namespace talranex.Tests
     {
         CommandToNBT tonbt = new CommandToNBT();
 
-        // ジョブ15: give, summon, setblock をNBTにして書き戻す
+        // give, summon, setblock をNBTにして書き戻す
         [Fact]
         public void CommandsBecomeNBTAndBack()
         {
@@ -59,7 +59,7 @@ namespace talranex.Tests
             Assert.Equal(summon, tonbt.GetSummon(tonbt.NodeToTagCompound(node)));
         }
 
-        // ジョブ10の規則: 看板・JSON・コマンドブロックの各段で \ " § が戻る
+        // 看板・JSON・コマンドブロックの各段で \ " § が戻る
         [Fact]
         public void SectionCommandEscapesEachLevel()
         {

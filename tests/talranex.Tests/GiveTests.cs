@@ -8,7 +8,7 @@ namespace talranex.Tests
 {
     public class GiveTests
     {
-        // ジョブ7: 選んだアイテム、個数、ダメージ値のgive
+        // 選んだアイテム、個数、ダメージ値のgive
         [Fact]
         public void GiveCommandFromItemCountAndDamage()
         {

@@ -7,7 +7,7 @@ namespace talranex.Tests
 {
     public class MainFormTests
     {
-        // ジョブ1: 9つのタブが順にあり、それぞれのコントロールを持つ
+        // 9つのタブが順にあり、それぞれのコントロールを持つ
         [Fact]
         public void MainFormHoldsTheNineTabsInOrder()
         {

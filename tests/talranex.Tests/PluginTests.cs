@@ -9,7 +9,7 @@ namespace talranex.Tests
 {
     public class PluginTests
     {
-        // ジョブ13: plugins の例のプラグインが見つかり、ホストの検索でタブを足す
+        // plugins の例のプラグインが見つかり、ホストの検索でタブを足す
         [Fact]
         public void ExamplePluginAddsItsTabFromTheHostLookups()
         {
@@ -42,7 +42,7 @@ namespace talranex.Tests
             Assert.Contains("村人", list.Items.Cast<string>());
         }
 
-        // ジョブ14: ホストが渡す型での検索
+        // ホストが渡す型での検索
         [Fact]
         public void LookupsThroughTheHostTypes()
         {

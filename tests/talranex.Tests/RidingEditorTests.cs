@@ -21,7 +21,7 @@ namespace talranex.Tests
             return new DragEventArgs(new DataObject(source), 0, point.X, point.Y, DragDropEffects.Move, DragDropEffects.None);
         }
 
-        // ジョブ5: summonとスポナーを読み、選択したエンティティのコマンドとタグを出す
+        // summonとスポナーを読み、選択したエンティティのコマンドとタグを出す
         [Fact]
         public void SummonAndSpawnerBecomeTreeNodes()
         {

@@ -15,7 +15,7 @@ namespace talranex.Tests
             return NBTFile.ToJson(tag, new JsonOptions { Quotation = "\"" });
         }
 
-        // ジョブ2と3: 入力した値のsetblockと、ダイアログのタグで終わるコマンド
+        // 入力した値のsetblockと、ダイアログのタグで終わるコマンド
         [Fact]
         public void SetblockCommandFromTypedValues()
         {
@@ -52,7 +52,7 @@ namespace talranex.Tests
             Assert.Equal("", control.SetBlockSetting.Text);
         }
 
-        // ジョブ3: 各ダイアログのタグ
+        // 各ダイアログのタグ
         [Fact]
         public void CommandBlockAndFlowerPotTags()
         {
@@ -87,7 +87,7 @@ namespace talranex.Tests
                 Json(spawner.tag));
         }
 
-        // ジョブ4: 一覧の検索と選択
+        // 一覧の検索と選択
         [Fact]
         public void ItemSelectSearchAndPick()
         {

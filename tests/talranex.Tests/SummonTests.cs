@@ -16,7 +16,7 @@ namespace talranex.Tests
             UI.Click(villager, "Button7_Click");
         }
 
-        // ジョブ6: 座標と村人の設定を持つsummon
+        // 座標と村人の設定を持つsummon
         [Fact]
         public void SummonWithPosAndVillagerSettings()
         {

@@ -22,7 +22,7 @@ namespace talranex.Tests
             return UI.Get<TextBox>(control, "textBox1").Text;
         }
 
-        // ジョブ8: \ " 改行をエスケープしたtellraw。空なら何もしない
+        // \ " 改行をエスケープしたtellraw。空なら何もしない
         [Fact]
         public void TellrawEscapesTheMessage()
         {
@@ -31,7 +31,7 @@ namespace talranex.Tests
             Assert.Equal("/tellraw @a {\"text\":\"Say \\\"hi\\\" \\\\o/\\nnext\"}", Generate(control, "Say \"hi\" \\o/\r\nnext"));
         }
 
-        // ジョブ9: giveコマンドごとのエントリーと、Count, Damage, tag による関数
+        // giveコマンドごとのエントリーと、Count, Damage, tag による関数
         [Fact]
         public void LootTableFromGiveCommands()
         {
@@ -61,7 +61,7 @@ namespace talranex.Tests
             Assert.Equal(5, apple[0]["count"]);
         }
 
-        // ジョブ10: §を含むコマンドを看板のコマンドにする
+        // §を含むコマンドを看板のコマンドにする
         [Fact]
         public void ConvertMakesTheSignCommand()
         {
@@ -72,7 +72,7 @@ namespace talranex.Tests
             Assert.Equal(new CommandToNBT().GetSectionCommand("/say §aHi"), sign);
         }
 
-        // ジョブ11: ItemsとInventoryのアイテムごとのgive。読めない時とアイテムがない時はメッセージ
+        // ItemsとInventoryのアイテムごとのgive。読めない時とアイテムがない時はメッセージ
         [Fact]
         public void InventoryBecomesGiveCommands()
         {
@@ -87,7 +87,7 @@ namespace talranex.Tests
             }
         }
 
-        // ジョブ12: このマシンのプロフィールサービスの代替からUUIDを取る
+        // このマシンのプロフィールサービスの代替からUUIDを取る
         [Fact]
         public void UUIDFromTheProfilesService()
         {
