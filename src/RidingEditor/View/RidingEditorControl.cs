@@ -21,8 +21,7 @@ namespace talranex.RidingEditor.View
             InitializeComponent();
         }
         /// <summary>
-        /// Shared converter used by SummonList_AfterSelect; button1_Click creates its own local
-        /// instance.
+        /// Converter shared by button1_Click and SummonList_AfterSelect.
         /// </summary>
         CommandToNBT tonbt = new CommandToNBT();
         /// <summary>
@@ -43,7 +42,6 @@ namespace talranex.RidingEditor.View
             if (textBox1.Text != "")
             {
                 bool success = false;
-                var tonbt = new CommandToNBT();
                 // Line breaks are removed so a command pasted over several lines is parsed as one.
                 NBTTagCompound fnbt = tonbt.GetSummonNBT(textBox1.Text.Replace(System.Environment.NewLine, ""));
                 if (fnbt.Count > 0)
